@@ -1,0 +1,41 @@
+// A small replacement for UnityScript's runtime list (UnityScript.Lang), which no registry serves:
+// the members the game's scripts call, written from their callers.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityScript.Lang
+{
+    public class Array : IEnumerable
+    {
+        readonly List<object> items = new List<object>();
+
+        public Array(IEnumerable items)
+        {
+            foreach (var item in items) this.items.Add(item);
+        }
+
+        /// <summary>One item that holds a string[] gives its strings as the items.</summary>
+        public Array(params object[] items) : this(items.Length == 1 && items[0] is string[] strings ? strings : (IEnumerable)items)
+        {
+        }
+
+        public int length => items.Count;
+
+        public object this[int index] => items[index];
+
+        public void Push(object value, params object[] more)
+        {
+            items.Add(value);
+            items.AddRange(more);
+        }
+
+        public void RemoveAt(int index) => items.RemoveAt(index);
+
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public static class Extensions
+    {
+        public static int get_length(System.Array array) => array.Length;
+    }
+}

@@ -69,26 +69,31 @@ public class newScoreboardDisplay1 : MonoBehaviour
 		player1ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
-		// With fewer than eight players the arrays empty before row eight, so later rows read past
-		// the end.
+		// With fewer than eight players the arrays empty before row eight; the rows past the
+		// player count are left as they are.
 		player2ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		player3ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
+		if (totalIntArray.length == 0) return;
 		player4ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
+		if (totalIntArray.length == 0) return;
 		player5ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
+		if (totalIntArray.length == 0) return;
 		player6ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
+		if (totalIntArray.length == 0) return;
 		player7ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
+		if (totalIntArray.length == 0) return;
 		player8ScoreText.text = MaxValue(totalStringArray, totalIntArray);
 		totalStringArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));
 		totalIntArray.RemoveAt(RuntimeServices.UnboxInt32(GameVariables.index));

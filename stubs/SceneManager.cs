@@ -32,7 +32,7 @@ namespace UnityEngine.SceneManagement
 
         public static string activeScene;
 
-        public static List<GameObject> objects = new List<GameObject>();
+        internal static List<GameObject> objects = new List<GameObject>();
 
         /// <summary>The build creates the scene's GameObjects, as loading a scene file would.</summary>
         public static void Register(string name, Action build) => scenes[name] = build;

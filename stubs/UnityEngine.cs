@@ -15,7 +15,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        public readonly List<Component> components = new List<Component>();
+        internal readonly List<Component> components = new List<Component>();
 
         public bool activeSelf = true;
 
@@ -94,8 +94,6 @@ namespace UnityEngine
 
     public struct Vector2
     {
-        public float x, y;
-
         public static Vector2 zero => new Vector2();
     }
 

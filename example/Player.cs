@@ -11,7 +11,7 @@ using UnityEngine.UI;
 
 public static class Player
 {
-    public const float Step = 0.1f;
+    const float Step = 0.1f;
 
     public static void Frame() => SceneManager.RunFrame(Step);
 

@@ -113,14 +113,9 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y, width, height;
-
+        /// <summary>Nothing is drawn, so the place is not kept.</summary>
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 

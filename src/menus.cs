@@ -37,7 +37,7 @@ public class Menus : MonoBehaviour
 	{
 		// Kept as the raw split array; it is copied into actionSceneFinal whenever
 		// createSceneArray is set.
-		actionSceneArray = actionScenes.text.Split('\n');
+		actionSceneArray = actionScenes.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 	}
 	
 	public virtual void Update()
@@ -76,7 +76,7 @@ public class Menus : MonoBehaviour
 		bool should_i_run = true;
 		// Rebuilt every GUI call, but only drawn from while selectProps is true, so the four props
 		// stay fixed until "New Scene".
-		string[] propArray = actionProps.text.Split('\n');
+		string[] propArray = actionProps.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 		UnityScript.Lang.Array propArrayWorking = new UnityScript.Lang.Array((IEnumerable)propArray);
 		if (selectProps == should_i_run)
 		{
@@ -144,7 +144,7 @@ public class Menus : MonoBehaviour
 		
 		if (createSceneArray == should_i_run)
 		{
-			actionSceneFinal = new UnityScript.Lang.Array(actionSceneArray);
+			actionSceneFinal = new UnityScript.Lang.Array((IEnumerable)actionSceneArray);
 			createSceneArray = false;
 			
 		}

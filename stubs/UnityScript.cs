@@ -14,8 +14,7 @@ namespace UnityScript.Lang
             foreach (var item in items) this.items.Add(item);
         }
 
-        /// <summary>One item that holds a string[] gives its strings as the items.</summary>
-        public Array(params object[] items) : this(items.Length == 1 && items[0] is string[] strings ? strings : (IEnumerable)items)
+        public Array(params object[] items) : this((IEnumerable)items)
         {
         }
 

@@ -7,13 +7,12 @@ using Boo.Lang;
 public class PointerDownTracker : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
 	/// <summary>
-	/// Static fields, so the hold state and timer are shared by every tracker in the scene and
-	/// carry over between scene loads.
+	/// Each tracker keeps its own hold state and timer, so only the held one counts the time.
 	/// </summary>
 	[NonSerialized]
-	private static bool pointerDown;
+	private bool pointerDown;
 	[NonSerialized]
-	private static float timer;
+	private float timer;
 	[NonSerialized]
 	public static float timerThreshHold = 1;
 	
@@ -38,8 +37,7 @@ public class PointerDownTracker : MonoBehaviour, IPointerDownHandler, IPointerUp
 				GameVariables.timerMusicCount = GameVariables.timerMusicCount + 1;
 			}
 			
-			// Resets before loading so the shared static state does not trigger again in the next
-			// scene.
+			// Resets before loading so the hold does not trigger again before the next scene loads.
 			timer = 0;
 			pointerDown = false;
 			Application.LoadLevel("_passtoassdir");

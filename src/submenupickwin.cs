@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System;
 
 /// <summary>
-/// Same layout as submenu, but at y = 1 and with no open flag.
+/// Same layout as submenu, but at y = 1.
 /// </summary>
 [Serializable]
 public class submenupickwin : MonoBehaviour
@@ -19,12 +19,17 @@ public class submenupickwin : MonoBehaviour
 
     public GameObject onelinerPanel;
 
+    /// <summary>
+    /// Stays true from opening the submenu until MoveToSide, so the sound and the move happen once
+    /// per opening, however long the key is held.
+    /// </summary>
+    private bool isMenuOpen;
+
     public virtual void Update()
     {
-        // With no open flag, this runs on every frame the key is held, hiding the panel and
-        // restarting the sound each time.
-        if (Input.GetKey(KeyCode.Menu) || Input.GetKey(KeyCode.Space))
+        if (!isMenuOpen && (Input.GetKey(KeyCode.Menu) || Input.GetKey(KeyCode.Space)))
         {
+            isMenuOpen = true;
             // The one-liner panel is hidden so it does not show over the submenu.
             onelinerPanel.SetActive(false);
             openSubMenuSFX.GetComponent<AudioSource>().Play();
@@ -35,6 +40,7 @@ public class submenupickwin : MonoBehaviour
 
     public virtual void MoveToSide()
     {
+        isMenuOpen = false;
         subMenu.transform.position = new Vector3(200f, 1f, 90f);
         mainMenu.transform.position = new Vector3(0f, 1f, 90f);
     }

@@ -169,11 +169,11 @@ public class CreateSceneArray : UnityEngine.MonoBehaviour {
   public virtual void CreateScene() {
     bool r = true;
     if (GameVariables.firstSceneArrayCheck == r) {
-      string[] a = actionScenes.text.Split(new char[]{ "\n"[0] });
+      string[] a = actionScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) a);
-      string[] p = actionProps.text.Split(new char[]{ "\n"[0] });
+      string[] p = actionProps.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) p);
-      string[] q = holidayScenes.text.Split(new char[]{ "\n"[0] });
+      string[] q = holidayScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) q);
       GameVariables.firstSceneArrayCheck = false;
     }
@@ -184,15 +184,15 @@ public class CreateSceneArray : UnityEngine.MonoBehaviour {
   /// </summary>
   public virtual void CheckScenePropReset() {
     if ((GameVariables.actionScenesFinal as UnityScript.Lang.Array).length == 0) {
-      string[] a = actionScenes.text.Split(new char[]{ "\n"[0] });
+      string[] a = actionScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) a);
     }
     if ((GameVariables.actionPropsFinal as UnityScript.Lang.Array).length < 4) {
-      string[] p = actionProps.text.Split(new char[]{ "\n"[0] });
+      string[] p = actionProps.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) p);
     }
     if ((GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length == 0) {
-      string[] q = holidayScenes.text.Split(new char[]{ "\n"[0] });
+      string[] q = holidayScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) q);
     }
   }

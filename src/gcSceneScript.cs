@@ -113,9 +113,8 @@ public class gcSceneScript : MonoBehaviour
 	{
 		if ((GameVariables.actionScenesFinal as UnityScript.Lang.Array).length == 0)
 		{
-			// Splitting on '\n' keeps any '\r' from Windows line endings and turns a trailing
-			// newline into an empty last line.
-			string[] textActionScenes = actionScenes.text.Split('\n');
+			// Each non-empty line becomes one entry, with LF or CRLF endings.
+			string[] textActionScenes = actionScenes.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			GameVariables.actionScenesFinal = new UnityScript.Lang.Array((IEnumerable)textActionScenes);
 		}
 		
@@ -123,13 +122,13 @@ public class gcSceneScript : MonoBehaviour
 		// once.
 		if ((GameVariables.actionPropsFinal as UnityScript.Lang.Array).length < 4)
 		{
-			string[] textActionProps = actionProps.text.Split('\n');
+			string[] textActionProps = actionProps.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			GameVariables.actionPropsFinal = new UnityScript.Lang.Array((IEnumerable)textActionProps);
 		}
 		
 		if ((GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length == 0)
 		{
-			string[] textHolidayScenes = holidayScenes.text.Split('\n');
+			string[] textHolidayScenes = holidayScenes.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((IEnumerable)textHolidayScenes);
 		}
 	}

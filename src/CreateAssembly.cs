@@ -48,9 +48,8 @@ public class CommandoNameInput : UnityEngine.MonoBehaviour {
   public CommandoNameInput() {
   }
   public virtual void ConfirmCommandoName() {
-    // The list is split on '\n' only, so every line of the text asset is one candidate name,
-    // including a trailing empty line if the file ends with a newline.
-    string[] a = actionHeroNames.text.Split(new char[]{ "\n"[0] });
+    // Every non-empty line of the text asset is one candidate name, with LF or CRLF endings.
+    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
     if (inputField.text == string.Empty) {
       // The upper bound of Random.Range for ints is exclusive, so p always indexes a line that
       // exists.
@@ -65,7 +64,7 @@ public class CommandoNameInput : UnityEngine.MonoBehaviour {
     }
   }
   public virtual void GenerateRandomName() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\n"[0] });
+    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
     int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
     inputField.text = a[p];
   }
@@ -83,7 +82,7 @@ public class ConfirmScript : UnityEngine.MonoBehaviour {
   /// must confirm again to keep it.
   /// </summary>
   public virtual void NameCheck() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\n"[0] });
+    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
     if (inputField.text == string.Empty) {
       int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
       inputField.text = a[p];
@@ -145,7 +144,7 @@ public class ConfirmScript : UnityEngine.MonoBehaviour {
     }
   }
   public virtual void GenerateRandomName() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\n"[0] });
+    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
     int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
     inputField.text = a[p];
   }

@@ -15,7 +15,7 @@ public class HeroNameInput : MonoBehaviour
     /// </summary>
     public void NameCheck()
     {
-        string[] actionHero = actionHeroNames.text.Split('\n');
+        string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
 
         if (inputField.text == string.Empty)
         {

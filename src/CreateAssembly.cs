@@ -27,10 +27,9 @@ public class ButtonAppear : UnityEngine.MonoBehaviour {
   /// called every frame, while the sound plays only on the first of those frames.
   /// </summary>
   public virtual void Update() {
-    bool a = true;
     this.timer += UnityEngine.Time.deltaTime;
     if (!(this.timer <= this.secsTillAppear)) {
-      if (this.playSFXOnce == a) {
+      if (this.playSFXOnce) {
         this.appearSFX.Play();
         this.playSFXOnce = false;
       }
@@ -166,8 +165,7 @@ public class CreateSceneArray : UnityEngine.MonoBehaviour {
   /// first visit. Later visits keep whatever items have already been drawn and removed.
   /// </summary>
   public virtual void CreateScene() {
-    bool r = true;
-    if (GameVariables.firstSceneArrayCheck == r) {
+    if (GameVariables.firstSceneArrayCheck) {
       string[] a = actionScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
       GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) a);
       string[] p = actionProps.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
@@ -280,8 +278,7 @@ public class DisplayNames : UnityEngine.MonoBehaviour {
   /// plays and the panels stay where they are.
   /// </summary>
   public virtual void MovePerformancePanel() {
-    bool a = true;
-    if (sidekickToggle1.isOn == a || sidekickToggle2.isOn == a || sidekickToggle3.isOn == a || sidekickToggle4.isOn == a || sidekickToggle5.isOn == a || sidekickToggle6.isOn == a || sidekickToggle7.isOn == a) {
+    if (sidekickToggle1.isOn || sidekickToggle2.isOn || sidekickToggle3.isOn || sidekickToggle4.isOn || sidekickToggle5.isOn || sidekickToggle6.isOn || sidekickToggle7.isOn) {
       this.PanelMoveSound.Play();
       // This slides the performance panel off to the left and brings the one-liner panel to x = 0.
       // MovePerformancePanelBack reverses this, so the positions in the two methods must stay
@@ -321,32 +318,31 @@ public class DisplayNames : UnityEngine.MonoBehaviour {
   /// and at most one of the two checks can match when names are unique.
   /// </summary>
   public virtual void ConfirmWinningHero() {
-    bool a = true;
-    if (heroToggle1.isOn == a) {
+    if (heroToggle1.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot1.text, GameVariables.heroNamesArray[1])) GameVariables.player1Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot1.text, GameVariables.heroNamesArray[2])) GameVariables.player2Score += 2;
     }
-    if (heroToggle2.isOn == a) {
+    if (heroToggle2.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot2.text, GameVariables.heroNamesArray[2])) GameVariables.player2Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot2.text, GameVariables.heroNamesArray[3])) GameVariables.player3Score += 2;
     }
-    if (heroToggle3.isOn == a) {
+    if (heroToggle3.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot3.text, GameVariables.heroNamesArray[3])) GameVariables.player3Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot3.text, GameVariables.heroNamesArray[4])) GameVariables.player4Score += 2;
     }
-    if (heroToggle4.isOn == a) {
+    if (heroToggle4.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot4.text, GameVariables.heroNamesArray[4])) GameVariables.player4Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot4.text, GameVariables.heroNamesArray[5])) GameVariables.player5Score += 2;
     }
-    if (heroToggle5.isOn == a) {
+    if (heroToggle5.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot5.text, GameVariables.heroNamesArray[5])) GameVariables.player5Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot5.text, GameVariables.heroNamesArray[6])) GameVariables.player6Score += 2;
     }
-    if (heroToggle6.isOn == a) {
+    if (heroToggle6.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot6.text, GameVariables.heroNamesArray[6])) GameVariables.player6Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot6.text, GameVariables.heroNamesArray[7])) GameVariables.player7Score += 2;
     }
-    if (heroToggle7.isOn == a) {
+    if (heroToggle7.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot7.text, GameVariables.heroNamesArray[7])) GameVariables.player7Score += 2;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot7.text, GameVariables.heroNamesArray[8])) GameVariables.player8Score += 2;
     }
@@ -356,32 +352,31 @@ public class DisplayNames : UnityEngine.MonoBehaviour {
   /// ConfirmWinningHero, so both methods must change together if the list layout changes.
   /// </summary>
   public virtual void ConfirmWinningSidekick() {
-    bool a = true;
-    if (sidekickToggle1.isOn == a) {
+    if (sidekickToggle1.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot1.text, GameVariables.heroNamesArray[1])) GameVariables.player1Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot1.text, GameVariables.heroNamesArray[2])) GameVariables.player2Score += 1;
     }
-    if (sidekickToggle2.isOn == a) {
+    if (sidekickToggle2.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot2.text, GameVariables.heroNamesArray[2])) GameVariables.player2Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot2.text, GameVariables.heroNamesArray[3])) GameVariables.player3Score += 1;
     }
-    if (sidekickToggle3.isOn == a) {
+    if (sidekickToggle3.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot3.text, GameVariables.heroNamesArray[3])) GameVariables.player3Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot3.text, GameVariables.heroNamesArray[4])) GameVariables.player4Score += 1;
     }
-    if (sidekickToggle4.isOn == a) {
+    if (sidekickToggle4.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot4.text, GameVariables.heroNamesArray[4])) GameVariables.player4Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot4.text, GameVariables.heroNamesArray[5])) GameVariables.player5Score += 1;
     }
-    if (sidekickToggle5.isOn == a) {
+    if (sidekickToggle5.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot5.text, GameVariables.heroNamesArray[5])) GameVariables.player5Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot5.text, GameVariables.heroNamesArray[6])) GameVariables.player6Score += 1;
     }
-    if (sidekickToggle6.isOn == a) {
+    if (sidekickToggle6.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot6.text, GameVariables.heroNamesArray[6])) GameVariables.player6Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot6.text, GameVariables.heroNamesArray[7])) GameVariables.player7Score += 1;
     }
-    if (sidekickToggle7.isOn == a) {
+    if (sidekickToggle7.isOn) {
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot7.text, GameVariables.heroNamesArray[7])) GameVariables.player7Score += 1;
       if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(playerNameSlot7.text, GameVariables.heroNamesArray[8])) GameVariables.player8Score += 1;
     }
@@ -393,8 +388,7 @@ public class DisplayNames : UnityEngine.MonoBehaviour {
   /// after round 12.
   /// </summary>
   public virtual void CheckIfFinalRound() {
-    bool a = true;
-    if (heroToggle1.isOn == a || heroToggle2.isOn == a || heroToggle3.isOn == a || heroToggle4.isOn == a || heroToggle5.isOn == a || heroToggle6.isOn == a || heroToggle7.isOn == a) if (GameVariables.currentRound == GameVariables.numberOfPlayers * GameVariables.numberOfTurns) {
+    if (heroToggle1.isOn || heroToggle2.isOn || heroToggle3.isOn || heroToggle4.isOn || heroToggle5.isOn || heroToggle6.isOn || heroToggle7.isOn) if (GameVariables.currentRound == GameVariables.numberOfPlayers * GameVariables.numberOfTurns) {
       this.ConfirmWinningHero();
       this.ConfirmWinningSidekick();
       UnityEngine.Application.LoadLevel("_finalscore");

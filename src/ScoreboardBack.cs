@@ -13,10 +13,9 @@ public class ScoreboardBack : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
 		// GetKey is true on every frame the key is held, so this check repeats while Escape stays
 		// down.
-		if (this.nameScreen == value && UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
+		if (this.nameScreen && UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
 		{
 			// When the last round has been played, the final scoreboard is shown instead of the
 			// running one.

@@ -28,7 +28,6 @@ public class SetSceneScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool value = true;
 		// The last round is labelled "Final Scene" instead of carrying its number.
 		if (GameVariables.currentRound == GameVariables.gameRounds)
 		{
@@ -46,7 +45,7 @@ public class SetSceneScript : MonoBehaviour
 		}
 		UnityEngine.MonoBehaviour.print(GameVariables.jumpScareOnce);
 		// The holiday setting decides which pool the scene is drawn from.
-		if (GameVariables.holidayEnabled == value)
+		if (GameVariables.holidayEnabled)
 		{
 			if (GameVariables.jumpScareOnce == false)
 			{

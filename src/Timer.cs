@@ -57,8 +57,7 @@ public class Timer : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (timerActive == flag)
+        if (timerActive)
         {
             totalSeconds -= Time.deltaTime;
             // The "0" format rounds, so 9.6 shows as "10".
@@ -67,7 +66,7 @@ public class Timer : MonoBehaviour
             // play.
             if (!(totalSeconds >= 31f))
             {
-                if (ThirtySecPlay == flag)
+                if (ThirtySecPlay)
                 {
                     ThirtySecArray[RuntimeServices.UnboxInt32(ThirtySecRando)].Play();
                     ThirtySecPlay = false;
@@ -75,7 +74,7 @@ public class Timer : MonoBehaviour
             }
             if (!(totalSeconds >= 10f))
             {
-                if (tenSecStart == flag)
+                if (tenSecStart)
                 {
                     tenSecWarning.Play();
                     tenSecStart = false;
@@ -100,14 +99,13 @@ public class Timer : MonoBehaviour
 
     public virtual void StartTimer()
     {
-        bool flag = true;
         if (!timerActive)
         {
             timerActive = true;
             confirmNoise.Play();
             timerMusicArray[GameVariables.timerMusicCount].Play();
         }
-        else if (timerActive == flag)
+        else if (timerActive)
         {
             timerActive = false;
             confirmNoise.Play();

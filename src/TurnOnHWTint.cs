@@ -13,8 +13,7 @@ public class TurnOnHWTint : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        bool flag = true;
-        if (GameVariables.holidayEnabled == flag)
+        if (GameVariables.holidayEnabled)
         {
             tintPanel.SetActive(true);
         }

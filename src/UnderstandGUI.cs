@@ -26,8 +26,7 @@ public class UnderstandGUI : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool flag = true;
-        if (Switch == flag)
+        if (Switch)
         {
             Bubble();
         }

@@ -23,9 +23,7 @@ public class gcSceneScript : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool should_i_celebrate = true;
-		
-		if (GameVariables.holidayEnabled == should_i_celebrate)
+		if (GameVariables.holidayEnabled)
 		{
 			if (!GameVariables.jumpScareOnce)
 			{

@@ -73,12 +73,11 @@ public class Menus : MonoBehaviour
 	
 	public virtual void SelectProp()
 	{
-		bool should_i_run = true;
 		// Rebuilt every GUI call, but only drawn from while selectProps is true, so the four props
 		// stay fixed until "New Scene".
 		string[] propArray = actionProps.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 		UnityScript.Lang.Array propArrayWorking = new UnityScript.Lang.Array((IEnumerable)propArray);
-		if (selectProps == should_i_run)
+		if (selectProps)
 		{
 			int propLength = propArrayWorking.length;
 			
@@ -140,9 +139,7 @@ public class Menus : MonoBehaviour
 	
 	public virtual void ActionScene()
 	{
-		bool should_i_run = true;
-		
-		if (createSceneArray == should_i_run)
+		if (createSceneArray)
 		{
 			actionSceneFinal = new UnityScript.Lang.Array((IEnumerable)actionSceneArray);
 			createSceneArray = false;

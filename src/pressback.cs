@@ -10,11 +10,10 @@ public class PressBack : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool should_i_run = true;
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			// Name entry screens also reset the input position to player 1 on leaving.
-			if (inputName == should_i_run)
+			if (inputName)
 			{
 				GameVariables.currentPlayerInput = 1;
 			}

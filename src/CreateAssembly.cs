@@ -48,12 +48,12 @@ public class CommandoNameInput : UnityEngine.MonoBehaviour {
   }
   public virtual void ConfirmCommandoName() {
     // Every non-empty line of the text asset is one candidate name, with LF or CRLF endings.
-    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
+    string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
     if (inputField.text == string.Empty) {
-      // The upper bound of Random.Range for ints is exclusive, so p always indexes a line that
-      // exists.
-      int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
-      inputField.text = a[p];
+      // The upper bound of Random.Range for ints is exclusive, so random always indexes an existing
+      // line.
+      int random = UnityEngine.Random.Range(0, actionHero.Length);
+      inputField.text = actionHero[random];
     } else {
       // The stored name comes from the getCommandoName label, not from inputField. Only the else
       // branch loads the next scene, so a blank field first gets a random name and needs a second
@@ -63,9 +63,9 @@ public class CommandoNameInput : UnityEngine.MonoBehaviour {
     }
   }
   public virtual void GenerateRandomName() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-    int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
-    inputField.text = a[p];
+    string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+    int random = UnityEngine.Random.Range(0, actionHero.Length);
+    inputField.text = actionHero[random];
   }
   public virtual void Main() {
   }
@@ -81,10 +81,10 @@ public class ConfirmScript : UnityEngine.MonoBehaviour {
   /// must confirm again to keep it.
   /// </summary>
   public virtual void NameCheck() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
+    string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
     if (inputField.text == string.Empty) {
-      int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
-      inputField.text = a[p];
+      int random = UnityEngine.Random.Range(0, actionHero.Length);
+      inputField.text = actionHero[random];
     } else this.AssignPlayerName();
   }
   /// <summary>
@@ -143,9 +143,9 @@ public class ConfirmScript : UnityEngine.MonoBehaviour {
     }
   }
   public virtual void GenerateRandomName() {
-    string[] a = actionHeroNames.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-    int p = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array) a));
-    inputField.text = a[p];
+    string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+    int random = UnityEngine.Random.Range(0, actionHero.Length);
+    inputField.text = actionHero[random];
   }
   public virtual void Main() {
   }
@@ -166,12 +166,12 @@ public class CreateSceneArray : UnityEngine.MonoBehaviour {
   /// </summary>
   public virtual void CreateScene() {
     if (GameVariables.firstSceneArrayCheck) {
-      string[] a = actionScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) a);
-      string[] p = actionProps.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) p);
-      string[] q = holidayScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) q);
+      string[] textActionScenes = actionScenes.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textActionScenes);
+      string[] textActionProps = actionProps.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textActionProps);
+      string[] textHolidayScenes = holidayScenes.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textHolidayScenes);
       GameVariables.firstSceneArrayCheck = false;
     }
   }
@@ -181,16 +181,16 @@ public class CreateSceneArray : UnityEngine.MonoBehaviour {
   /// </summary>
   public virtual void CheckScenePropReset() {
     if ((GameVariables.actionScenesFinal as UnityScript.Lang.Array).length == 0) {
-      string[] a = actionScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) a);
+      string[] textActionScenes = actionScenes.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textActionScenes);
     }
     if ((GameVariables.actionPropsFinal as UnityScript.Lang.Array).length < 4) {
-      string[] p = actionProps.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) p);
+      string[] textActionProps = actionProps.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textActionProps);
     }
     if ((GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length == 0) {
-      string[] q = holidayScenes.text.Split(new char[]{ "\r"[0], "\n"[0] }, System.StringSplitOptions.RemoveEmptyEntries);
-      GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) q);
+      string[] textHolidayScenes = holidayScenes.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+      GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable) textHolidayScenes);
     }
   }
   public virtual void Main() {

@@ -107,26 +107,22 @@ public class SetSceneScript : MonoBehaviour
 	{
 		if ((GameVariables.actionScenesFinal as UnityScript.Lang.Array).length == 0)
 		{
-			char[] separator = new char[2] { '\r', '\n' };
 			// Each non-empty line of the text asset becomes one entry, with LF or CRLF endings.
-			string[] array = this.actionScenes.text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-			GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)array);
+			string[] textActionScenes = this.actionScenes.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			GameVariables.actionScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)textActionScenes);
 		}
 		// Props are refilled once fewer than four remain, because the prop screen draws four at a
 		// time.
 		if ((GameVariables.actionPropsFinal as UnityScript.Lang.Array).length < 4)
 		{
-			char[] separator2 = new char[2] { '\r', '\n' };
-			string[] array2 = this.actionProps.text.Split(separator2, StringSplitOptions.RemoveEmptyEntries);
-			GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)array2);
+			string[] textActionProps = this.actionProps.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			GameVariables.actionPropsFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)textActionProps);
 		}
 		if ((GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length == 0)
 		{
-			char[] separator3 = new char[2] { '\r', '\n' };
-			string[] array3 = this.holidayScenes.text.Split(separator3, StringSplitOptions.RemoveEmptyEntries);
-			GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)array3);
+			string[] textHolidayScenes = this.holidayScenes.text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			GameVariables.holidayScenesFinal = new UnityScript.Lang.Array((System.Collections.IEnumerable)textHolidayScenes);
 		}
-		return;
 	}
 
 	/// <summary>

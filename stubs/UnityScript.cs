@@ -32,9 +32,4 @@ namespace UnityScript.Lang
 
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
-
-    public static class Extensions
-    {
-        public static int get_length(System.Array array) => array.Length;
-    }
 }

@@ -4,7 +4,7 @@ public class ArrayPractice : UnityEngine.MonoBehaviour {
   }
   public virtual void Start() {
     UnityScript.Lang.Array a = new UnityScript.Lang.Array(new object[]{"Hello", "World"});
-    UnityEngine.MonoBehaviour.print((object) a.length);
+    UnityEngine.MonoBehaviour.print(a.length);
   }
   public virtual void Update() {
   }
@@ -98,35 +98,35 @@ public class ConfirmScript : UnityEngine.MonoBehaviour {
       GameVariables.player1Name = inputField.text;
       // Names are pushed in player order, so the list order must match the player numbering that
       // the scoring code relies on.
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 2) if (inputField.text == GameVariables.player1Name) inputField.text = "Unoriginal"; else {
       GameVariables.player2Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 3) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name) inputField.text = "Unoriginal"; else {
       GameVariables.player3Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 4) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name || inputField.text == GameVariables.player3Name) inputField.text = "Unoriginal"; else {
       GameVariables.player4Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 5) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name || inputField.text == GameVariables.player3Name || inputField.text == GameVariables.player4Name) inputField.text = "Unoriginal"; else {
       GameVariables.player5Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 6) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name || inputField.text == GameVariables.player3Name || inputField.text == GameVariables.player4Name || inputField.text == GameVariables.player5Name) inputField.text = "Unoriginal"; else {
       GameVariables.player6Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 7) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name || inputField.text == GameVariables.player3Name || inputField.text == GameVariables.player4Name || inputField.text == GameVariables.player5Name || inputField.text == GameVariables.player6Name) inputField.text = "Unoriginal"; else {
       GameVariables.player7Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     } else if (GameVariables.currentPlayerInput == 8) if (inputField.text == GameVariables.player1Name || inputField.text == GameVariables.player2Name || inputField.text == GameVariables.player3Name || inputField.text == GameVariables.player4Name || inputField.text == GameVariables.player5Name || inputField.text == GameVariables.player6Name || inputField.text == GameVariables.player7Name) inputField.text = "Unoriginal"; else {
       GameVariables.player8Name = inputField.text;
-      GameVariables.heroNamesArray.Push((object) inputField.text);
+      GameVariables.heroNamesArray.Push(inputField.text);
       this.MoveOnToNextSceneCheck();
     }
   }
@@ -283,14 +283,14 @@ public class DisplayNames : UnityEngine.MonoBehaviour {
       // This slides the performance panel off to the left and brings the one-liner panel to x = 0.
       // MovePerformancePanelBack reverses this, so the positions in the two methods must stay
       // matched.
-      this.performancePanel.transform.position = new UnityEngine.Vector3((float) (- 300), (float) 1, (float) 90);
-      this.onelinerPanel.transform.position = new UnityEngine.Vector3((float) 0, (float) 1, (float) 90);
+      this.performancePanel.transform.position = new UnityEngine.Vector3(-300f, 1f, 90f);
+      this.onelinerPanel.transform.position = new UnityEngine.Vector3(0f, 1f, 90f);
     } else this.errorSound.Play();
   }
   public virtual void MovePerformancePanelBack() {
     this.PanelMoveSound.Play();
-    this.onelinerPanel.transform.position = new UnityEngine.Vector3((float) (- 200), (float) 1, (float) 90);
-    this.performancePanel.transform.position = new UnityEngine.Vector3((float) 0, (float) 1, (float) 90);
+    this.onelinerPanel.transform.position = new UnityEngine.Vector3(-200f, 1f, 90f);
+    this.performancePanel.transform.position = new UnityEngine.Vector3(0f, 1f, 90f);
   }
   public virtual void Start() {
     // This drops the entry at index currentPlayerNum, and every later name shifts down one place.
@@ -483,13 +483,13 @@ public class JSUseExample : UnityEngine.MonoBehaviour {
   public JSUseExample() {
   }
   public virtual void OnGUI() {
-    if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) 10, (float) 70, (float) 200, (float) 70), "Connect")) this.gameObject.SendMessage("ConnectToPlaySertivce");
+    if (UnityEngine.GUI.Button(new UnityEngine.Rect(10f, 70f, 200f, 70f), "Connect")) this.gameObject.SendMessage("ConnectToPlaySertivce");
   }
   public virtual void PlayerConnectd() {
-    UnityEngine.Debug.Log((object) "Player Connected Event received");
+    UnityEngine.Debug.Log("Player Connected Event received");
   }
   public virtual void PlayerDisconected() {
-    UnityEngine.Debug.Log((object) "Player Disconected Event received");
+    UnityEngine.Debug.Log("Player Disconected Event received");
   }
   public virtual void Main() {
   }

@@ -69,7 +69,7 @@ public class gcSceneScript : MonoBehaviour
 			// pool must hold at least one line here.
 			int randomizeIndex = UnityEngine.Random.Range(0, index);
 			
-			string currentScene = ((System.Object)(GameVariables.actionScenesFinal as UnityScript.Lang.Array)[randomizeIndex]).ToString();
+			string currentScene = (GameVariables.actionScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
 			// Every "%p" marker is replaced by the current prop wrapped in rich text colour tags.
 			string finalScene = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("<color=red>", GameVariables.currentProp), "</color>"));
 			
@@ -92,7 +92,7 @@ public class gcSceneScript : MonoBehaviour
 			int index = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length;
 			int randomizeIndex = UnityEngine.Random.Range(0, index);
 			
-			string currentScene = ((System.Object)(GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[randomizeIndex]).ToString();
+			string currentScene = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
 			string finalScene = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("<color=red>", GameVariables.currentProp), "</color>"));
 			
 			(GameVariables.holidayScenesFinal as UnityScript.Lang.Array).RemoveAt(randomizeIndex);

@@ -153,7 +153,7 @@ public class Menus : MonoBehaviour
 			int noProps = actionSceneFinal.length;
 			int propSelect = UnityEngine.Random.Range(0, noProps);
 			
-			string currentScene = ((System.Object)actionSceneFinal[propSelect]).ToString();
+			string currentScene = actionSceneFinal[propSelect].ToString();
 			string finalProp = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("(*", selectedProp), "*)"));
 			finalScene = finalProp;
 			

@@ -219,8 +219,8 @@ public class DisplayCurrentPlayer : UnityEngine.MonoBehaviour {
   public DisplayCurrentPlayer() {
   }
   public virtual void Start() {
-    // Boo's op_Addition turns the player number into text. For example, 3 shows "(Player 3)".
-    this.titleText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(Player ", (object) GameVariables.currentPlayerInput), ")");
+    // For example, player 3 shows "(Player 3)".
+    this.titleText.text = "(Player " + GameVariables.currentPlayerInput + ")";
   }
   public virtual void Main() {
   }
@@ -233,8 +233,8 @@ public class DisplayGCQuote : UnityEngine.MonoBehaviour {
   }
   public virtual void Start() {
     // The quote is wrapped in literal double quotes, and the speaker line ends with a colon.
-    quoteText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("\"", GameVariables.gcInputFieldText), "\"");
-    nameText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(GameVariables.gcComandoName, ":");
+    quoteText.text = "\"" + GameVariables.gcInputFieldText + "\"";
+    nameText.text = GameVariables.gcComandoName + ":";
   }
   public virtual void Main() {
   }
@@ -443,10 +443,10 @@ public class DisplayPlayerName : UnityEngine.MonoBehaviour {
   public DisplayPlayerName() {
   }
   public virtual void Start() {
-    quoteText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("\"", GameVariables.gcInputFieldText), "\"");
+    quoteText.text = "\"" + GameVariables.gcInputFieldText + "\"";
     // This uses the same layout as DisplayGCQuote, but the speaker is selectedPlayer instead of
     // gcComandoName.
-    nameText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(GameVariables.selectedPlayer, ":");
+    nameText.text = GameVariables.selectedPlayer + ":";
   }
   public virtual void Main() {
   }

@@ -71,7 +71,7 @@ public class gcSceneScript : MonoBehaviour
 			
 			string currentScene = (GameVariables.actionScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
 			// Every "%p" marker is replaced by the current prop wrapped in rich text colour tags.
-			string finalScene = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("<color=red>", GameVariables.currentProp), "</color>"));
+			string finalScene = currentScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
 			
 			(GameVariables.actionScenesFinal as UnityScript.Lang.Array).RemoveAt(randomizeIndex);
 			
@@ -93,7 +93,7 @@ public class gcSceneScript : MonoBehaviour
 			int randomizeIndex = UnityEngine.Random.Range(0, index);
 			
 			string currentScene = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
-			string finalScene = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("<color=red>", GameVariables.currentProp), "</color>"));
+			string finalScene = currentScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
 			
 			(GameVariables.holidayScenesFinal as UnityScript.Lang.Array).RemoveAt(randomizeIndex);
 			
@@ -134,7 +134,7 @@ public class gcSceneScript : MonoBehaviour
 	public virtual IEnumerator JumpScare()
 	{
 		string jumpScene = "You’re playing one of those lame indie horror games that rely on jump scares to hide their lack of gameplay ideas when suddenly the game tries to use %p to scare you. You respond by saying...";
-		string propReplacement = jumpScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("<color=red>", GameVariables.currentProp), "</color>"));
+		string propReplacement = jumpScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
 		
 		// Smaller font because this text is longer than the usual scenes.
 		displaySceneText.fontSize = 17;

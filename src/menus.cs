@@ -154,7 +154,7 @@ public class Menus : MonoBehaviour
 			int propSelect = UnityEngine.Random.Range(0, noProps);
 			
 			string currentScene = actionSceneFinal[propSelect].ToString();
-			string finalProp = currentScene.Replace("%p", RuntimeServices.op_Addition(RuntimeServices.op_Addition("(*", selectedProp), "*)"));
+			string finalProp = currentScene.Replace("%p", "(*" + selectedProp + "*)");
 			finalScene = finalProp;
 			
 			

@@ -136,6 +136,6 @@ public class newScoreboardDisplay1 : MonoBehaviour
 				GameVariables.index = i;
 			}
 		}
-		return RuntimeServices.op_Addition(RuntimeServices.op_Addition((destination as UnityScript.Lang.Array)[RuntimeServices.UnboxInt32(GameVariables.index)], " "), (object)temp_Maximum);
+		return (destination as UnityScript.Lang.Array)[RuntimeServices.UnboxInt32(GameVariables.index)] + " " + temp_Maximum;
 	}
 }

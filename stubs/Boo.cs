@@ -9,12 +9,6 @@ namespace Boo.Lang.Runtime
         public static object Coerce(object value, Type toType) =>
             value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
 
-        public static string op_Addition(string lhs, string rhs) => lhs + rhs;
-
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-
-        public static string op_Addition(object lhs, string rhs) => lhs + rhs;
-
         public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
 
         public static int UnboxInt32(object value) => Convert.ToInt32(value);

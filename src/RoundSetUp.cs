@@ -16,15 +16,7 @@ public class RoundSetUp : MonoBehaviour
 
 	public virtual void Start()
 	{
-		string[] args = new string[4]
-		{
-			"Round ",
-			((object)GameVariables.currentRound).ToString(),
-			" of ",
-			((object)GameVariables.gameRounds).ToString()
-		};
-		string str = string.Concat(args);
-		this.displayCurrentRound.text = str;
+		this.displayCurrentRound.text = "Round " + GameVariables.currentRound + " of " + GameVariables.gameRounds;
 		// currentPlayerNum is used directly as the index, so in the first round after a reset this
 		// reads the element at index 1.
 		object name = GameVariables.heroNamesArray[GameVariables.currentPlayerNum];

@@ -41,78 +41,14 @@ public class ScoreboardDisplay : MonoBehaviour
 	/// </summary>
 	public virtual void DisplayNameScore()
 	{
-		object[] args = new object[4]
-		{
-			GameVariables.player1Name,
-			" ",
-			((object)GameVariables.player1Score).ToString(),
-			" PTS"
-		};
-		string str = string.Concat(args);
-		this.player1ScoreText.text = str;
-		object[] args2 = new object[4]
-		{
-			GameVariables.player2Name,
-			" ",
-			((object)GameVariables.player2Score).ToString(),
-			" PTS"
-		};
-		string str2 = string.Concat(args2);
-		this.player2ScoreText.text = str2;
-		object[] args3 = new object[4]
-		{
-			GameVariables.player3Name,
-			" ",
-			((object)GameVariables.player3Score).ToString(),
-			" PTS"
-		};
-		string str3 = string.Concat(args3);
-		this.player3ScoreText.text = str3;
-		object[] args4 = new object[4]
-		{
-			GameVariables.player4Name,
-			" ",
-			((object)GameVariables.player4Score).ToString(),
-			" PTS"
-		};
-		string str4 = string.Concat(args4);
-		this.player4ScoreText.text = str4;
-		object[] args5 = new object[4]
-		{
-			GameVariables.player5Name,
-			" ",
-			((object)GameVariables.player5Score).ToString(),
-			" PTS"
-		};
-		string str5 = string.Concat(args5);
-		this.player5ScoreText.text = str5;
-		object[] args6 = new object[4]
-		{
-			GameVariables.player6Name,
-			" ",
-			((object)GameVariables.player6Score).ToString(),
-			" PTS"
-		};
-		string str6 = string.Concat(args6);
-		this.player6ScoreText.text = str6;
-		object[] args7 = new object[4]
-		{
-			GameVariables.player7Name,
-			" ",
-			((object)GameVariables.player7Score).ToString(),
-			" PTS"
-		};
-		string str7 = string.Concat(args7);
-		this.player7ScoreText.text = str7;
-		object[] args8 = new object[4]
-		{
-			GameVariables.player8Name,
-			" ",
-			((object)GameVariables.player8Score).ToString(),
-			" PTS"
-		};
-		string str8 = string.Concat(args8);
-		this.player8ScoreText.text = str8;
+		this.player1ScoreText.text = GameVariables.player1Name + " " + GameVariables.player1Score + " PTS";
+		this.player2ScoreText.text = GameVariables.player2Name + " " + GameVariables.player2Score + " PTS";
+		this.player3ScoreText.text = GameVariables.player3Name + " " + GameVariables.player3Score + " PTS";
+		this.player4ScoreText.text = GameVariables.player4Name + " " + GameVariables.player4Score + " PTS";
+		this.player5ScoreText.text = GameVariables.player5Name + " " + GameVariables.player5Score + " PTS";
+		this.player6ScoreText.text = GameVariables.player6Name + " " + GameVariables.player6Score + " PTS";
+		this.player7ScoreText.text = GameVariables.player7Name + " " + GameVariables.player7Score + " PTS";
+		this.player8ScoreText.text = GameVariables.player8Name + " " + GameVariables.player8Score + " PTS";
 	}
 
 	/// <summary>

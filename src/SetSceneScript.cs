@@ -35,13 +35,7 @@ public class SetSceneScript : MonoBehaviour
 		}
 		else
 		{
-			object[] args = new object[2]
-			{
-				"Scene ",
-				((object)GameVariables.currentRound).ToString()
-			};
-			string str = string.Concat(args);
-			this.displayCurrentSceneText.text = str;
+			this.displayCurrentSceneText.text = "Scene " + GameVariables.currentRound;
 		}
 		UnityEngine.MonoBehaviour.print(GameVariables.jumpScareOnce);
 		// The holiday setting decides which pool the scene is drawn from.

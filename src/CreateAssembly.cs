@@ -201,9 +201,8 @@ public class DisablePowerSave : UnityEngine.MonoBehaviour {
   public DisablePowerSave() {
   }
   public virtual void Start() {
-    // -1 is Unity's SleepTimeout.NeverSleep, which keeps the device screen on for the whole
-    // session.
-    UnityEngine.Screen.sleepTimeout = -1;
+    // Keeps the device screen on for the whole session.
+    UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
   }
   public virtual void Update() {
   }

@@ -76,25 +76,25 @@ public class SetSceneScript : MonoBehaviour
 	public virtual void DisplayScene()
 	{
 		int length = (GameVariables.actionScenesFinal as UnityScript.Lang.Array).length;
-		int num = UnityEngine.Random.Range(0, length);
-		string text = (GameVariables.actionScenesFinal as UnityScript.Lang.Array)[num].ToString();
-		// Every "%p" becomes the chosen prop wrapped in a rich-text red color tag. currentScene
-		// keeps the tags so the share screen shows the same markup.
-		string str = text.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
-		(GameVariables.actionScenesFinal as UnityScript.Lang.Array).RemoveAt(num);
-		this.displaySceneText.text = str;
-		GameVariables.currentScene = str;
+		int randomizeIndex = UnityEngine.Random.Range(0, length);
+		string currentScene = (GameVariables.actionScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
+		// Every "%p" becomes the chosen prop wrapped in a rich-text red color tag.
+		// GameVariables.currentScene keeps the tags so the share screen shows the same markup.
+		string finalScene = currentScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
+		(GameVariables.actionScenesFinal as UnityScript.Lang.Array).RemoveAt(randomizeIndex);
+		this.displaySceneText.text = finalScene;
+		GameVariables.currentScene = finalScene;
 	}
 
 	public virtual void DisplayHolidayScene()
 	{
 		int length = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length;
-		int num = UnityEngine.Random.Range(0, length);
-		string text = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[num].ToString();
-		string str = text.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
-		(GameVariables.holidayScenesFinal as UnityScript.Lang.Array).RemoveAt(num);
-		this.displaySceneText.text = str;
-		GameVariables.currentScene = str;
+		int randomizeIndex = UnityEngine.Random.Range(0, length);
+		string currentScene = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
+		string finalScene = currentScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");
+		(GameVariables.holidayScenesFinal as UnityScript.Lang.Array).RemoveAt(randomizeIndex);
+		this.displaySceneText.text = finalScene;
+		GameVariables.currentScene = finalScene;
 	}
 
 	public virtual void CheckScenePropReset()

@@ -64,10 +64,10 @@ public class gcSceneScript : MonoBehaviour
 		// is shown again instead.
 		if (!GameVariables.gcDisplaySceneOnce)
 		{
-			int index = (GameVariables.actionScenesFinal as UnityScript.Lang.Array).length;
+			int length = (GameVariables.actionScenesFinal as UnityScript.Lang.Array).length;
 			// An empty pool gives Range(0, 0), which returns 0, and indexing then fails, so the
 			// pool must hold at least one line here.
-			int randomizeIndex = UnityEngine.Random.Range(0, index);
+			int randomizeIndex = UnityEngine.Random.Range(0, length);
 			
 			string currentScene = (GameVariables.actionScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
 			// Every "%p" marker is replaced by the current prop wrapped in rich text colour tags.
@@ -89,8 +89,8 @@ public class gcSceneScript : MonoBehaviour
 	{
 		if (!GameVariables.gcDisplaySceneOnce)
 		{
-			int index = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length;
-			int randomizeIndex = UnityEngine.Random.Range(0, index);
+			int length = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array).length;
+			int randomizeIndex = UnityEngine.Random.Range(0, length);
 			
 			string currentScene = (GameVariables.holidayScenesFinal as UnityScript.Lang.Array)[randomizeIndex].ToString();
 			string finalScene = currentScene.Replace("%p", "<color=red>" + GameVariables.currentProp + "</color>");

@@ -150,15 +150,14 @@ public class Menus : MonoBehaviour
 		// redraw.
 		if (RuntimeServices.EqualityOperator(displayNewScene, true))
 		{
-			int noProps = actionSceneFinal.length;
-			int propSelect = UnityEngine.Random.Range(0, noProps);
+			int noScenes = actionSceneFinal.length;
+			int sceneSelect = UnityEngine.Random.Range(0, noScenes);
 			
-			string currentScene = actionSceneFinal[propSelect].ToString();
-			string finalProp = currentScene.Replace("%p", "(*" + selectedProp + "*)");
-			finalScene = finalProp;
+			string currentScene = actionSceneFinal[sceneSelect].ToString();
+			finalScene = currentScene.Replace("%p", "(*" + selectedProp + "*)");
 			
 			
-			actionSceneFinal.RemoveAt(propSelect);
+			actionSceneFinal.RemoveAt(sceneSelect);
 			
 			// Marks the copy for a rebuild from all lines once every scene has been used.
 			if (actionSceneFinal.length == 0)

@@ -126,7 +126,6 @@ public class newScoreboardDisplay1 : MonoBehaviour
 	{
 		int temp_Maximum = RuntimeServices.UnboxInt32((intArray as UnityScript.Lang.Array)[0]);
 		GameVariables.index = 0;
-		object destination = stringArray;
 		for (int i = 1; i < (intArray as UnityScript.Lang.Array).length; i++)
 		{
 			int currentVal = RuntimeServices.UnboxInt32((intArray as UnityScript.Lang.Array)[i]);
@@ -136,6 +135,6 @@ public class newScoreboardDisplay1 : MonoBehaviour
 				GameVariables.index = i;
 			}
 		}
-		return (destination as UnityScript.Lang.Array)[RuntimeServices.UnboxInt32(GameVariables.index)] + " " + temp_Maximum;
+		return (stringArray as UnityScript.Lang.Array)[RuntimeServices.UnboxInt32(GameVariables.index)] + " " + temp_Maximum;
 	}
 }

@@ -50,8 +50,8 @@ public class CommandoNameInput : UnityEngine.MonoBehaviour {
     // Every non-empty line of the text asset is one candidate name, with LF or CRLF endings.
     string[] actionHero = actionHeroNames.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
     if (inputField.text == string.Empty) {
-      // The upper bound of Random.Range for ints is exclusive, so random always indexes an existing
-      // line.
+      // The upper bound of Random.Range for ints is exclusive, so random always indexes a line that
+      // exists.
       int random = UnityEngine.Random.Range(0, actionHero.Length);
       inputField.text = actionHero[random];
     } else {
